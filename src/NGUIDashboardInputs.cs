@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class NGUIDashboardInputs : MonoBehaviour {
+
+	public float RPM,KMH,Gear;
+
+}

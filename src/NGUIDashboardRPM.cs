@@ -1,0 +1,11 @@
+using UnityEngine;
+
+
+public class NGUIDashboardRPM : MonoBehaviour {
+
+    void Start () {
+    }
+
+	void Update () {
+	}
+}
