@@ -34,6 +34,7 @@ public class gamemanager : MonoBehaviour {
 		int rPoint = Random.Range(0, points.Length);
 
 		Araba.transform.position = points[rPoint].transform.position;
+		FindObjectOfType<ChildFixedCam>().player = Araba.transform;
 
 		int pPoint = Random.Range(0, points.Length);
 		Instantiate(parkspot, points[pPoint].transform.position, points[pPoint].transform.rotation);
