@@ -70,7 +70,7 @@ namespace UnityEngine
 			return copy;
 		}
 
-		public static T FindObjectOfType<T>() where T : Component => Host.Active().SelectMany(o => o.components).OfType<T>().FirstOrDefault();
+		public static T FindObjectOfType<T>() where T : Component => Host.Components().OfType<T>().FirstOrDefault();
 
 		public static void DontDestroyOnLoad(Object target) => Host.kept.Add((GameObject)target);
 	}
@@ -238,7 +238,7 @@ namespace UnityEngine
 			N.Vector3 d = N.Vector3.Normalize(direction.n);
 			hitInfo = new RaycastHit();
 			float nearest = maxDistance;
-			foreach (Collider c in Host.Active().SelectMany(o => o.components).OfType<Collider>())
+			foreach (Collider c in Host.Components().OfType<Collider>())
 			{
 				N.Vector3 oc = c.transform.position.n - origin.n;
 				float along = N.Vector3.Dot(oc, d), h = 0.25f - (oc.LengthSquared() - along * along);
@@ -306,6 +306,8 @@ namespace UnityEngine
 
 		public static IEnumerable<GameObject> Active() => roots.ToList().SelectMany(o => o.Tree()).Where(o => o.live);
 
+		internal static IEnumerable<Component> Components() => Active().SelectMany(o => o.components);
+
 		// Takes an object out of the scene, to be copied in by Instantiate.
 		public static void Prefab(GameObject o) => roots.Remove(o);
 
@@ -333,7 +335,7 @@ namespace UnityEngine
 
 		static void Each(string method, bool starting)
 		{
-			foreach (MonoBehaviour b in Active().SelectMany(o => o.components).OfType<MonoBehaviour>().ToList())
+			foreach (MonoBehaviour b in Components().OfType<MonoBehaviour>().ToList())
 				if (b.enabled && b.gameObject.live && b.started != starting) { b.started = true; b.Call(method); }
 		}
 	}
