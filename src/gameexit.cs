@@ -2,13 +2,17 @@ using UnityEngine;
 
 public class gameexit : MonoBehaviour {
 	void Start () {
-		// Kept across scene loads, so Escape works in every scene.
+		// Kept across scene loads, so Escape works in every scene; the copy met on a later visit goes.
+		if (FindObjectsOfType<gameexit> ().Length > 1) {
+			Destroy (gameObject);
+			return;
+		}
 		DontDestroyOnLoad (gameObject);
 	}
 	void Update () {
 	
-		// GetKey is true on every frame while the key is held, not just once.
-		if (Input.GetKey (KeyCode.Escape)) {		
+		// GetKeyDown is true only on the frame the key goes down, so holding it loads once.
+		if (Input.GetKeyDown (KeyCode.Escape)) {		
 			Application.LoadLevel("main");
 		
 		}

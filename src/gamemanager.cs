@@ -29,14 +29,14 @@ public class gamemanager : MonoBehaviour {
 		gameOverMenu = GameObject.FindGameObjectWithTag("gameover");
 
 		points = GameObject.FindGameObjectsWithTag("Respawn");
-		// Car and spot are drawn independently, so both can land on the same point; zero "Respawn"
-		// objects makes the indexing throw.
+		// The spot is drawn among the other points, so with two or more the car never starts inside it;
+		// zero "Respawn" objects makes the indexing throw.
 		int rPoint = Random.Range(0, points.Length);
 
 		Araba.transform.position = points[rPoint].transform.position;
 		FindObjectOfType<ChildFixedCam>().player = Araba.transform;
 
-		int pPoint = Random.Range(0, points.Length);
+		int pPoint = (rPoint + Random.Range(1, points.Length)) % points.Length;
 		Instantiate(parkspot, points[pPoint].transform.position, points[pPoint].transform.rotation);
 
 		// Needs exactly one arrow component in the scene, or this throws.

@@ -26,4 +26,9 @@ public class gecis : MonoBehaviour {
 		}
 		reklamObjesi.Show();
 	}
+
+	// The ad goes with this object, so each level load leaves no old interstitial behind.
+	void OnDestroy () {
+		reklamObjesi.Destroy();
+	}
 }

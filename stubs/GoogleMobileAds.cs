@@ -29,6 +29,8 @@ namespace GoogleMobileAds.Api
 		public BannerView(string adUnitId, AdSize adSize, AdPosition position) => client.CreateBannerView(adUnitId, adSize, position);
 
 		public void LoadAd(AdRequest request) => client.LoadAd(request);
+
+		public void Destroy() => client.DestroyBannerView();
 	}
 
 	public class InterstitialAd
@@ -42,6 +44,8 @@ namespace GoogleMobileAds.Api
 		public bool IsLoaded() => client.IsLoaded();
 
 		public void Show() => client.ShowInterstitial();
+
+		public void Destroy() => client.DestroyInterstitial();
 	}
 }
 
@@ -80,7 +84,11 @@ namespace GoogleMobileAds.Common
 
 		public void HideBannerView() => Console.WriteLine("ad: banner hidden");
 
-		public void DestroyBannerView() => loaded = false;
+		public void DestroyBannerView()
+		{
+			loaded = false;
+			Console.WriteLine("ad: banner destroyed");
+		}
 
 		public void DestroyInterstitial() => loaded = false;
 	}

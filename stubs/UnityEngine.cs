@@ -72,6 +72,17 @@ namespace UnityEngine
 
 		public static T FindObjectOfType<T>() where T : Component => Host.Components().OfType<T>().FirstOrDefault();
 
+		public static T[] FindObjectsOfType<T>() where T : Component => Host.Components().OfType<T>().ToArray();
+
+		// Takes the object and its children out of the scene now; the scripts that woke get OnDestroy.
+		public static void Destroy(Object obj)
+		{
+			GameObject o = (GameObject)obj;
+			foreach (Component c in o.Tree().SelectMany(t => t.components).Where(c => c.awoken).ToList()) c.Call("OnDestroy");
+			if (o.transform.parent == null) Host.roots.Remove(o); else o.transform.parent.children.Remove(o.transform);
+			Host.kept.Remove(o);
+		}
+
 		public static void DontDestroyOnLoad(Object target) => Host.kept.Add((GameObject)target);
 	}
 
@@ -328,15 +339,18 @@ namespace UnityEngine
 		{
 			level = index;
 			pending = -1;
-			roots.RemoveAll(o => !kept.Contains(o));
+			foreach (GameObject o in roots.Where(o => !kept.Contains(o)).ToList()) Object.Destroy(o);
 			scenes[level].build();
 			Each("Start", true);
 		}
 
 		static void Each(string method, bool starting)
 		{
+			bool called = false;
 			foreach (MonoBehaviour b in Components().OfType<MonoBehaviour>().ToList())
-				if (b.enabled && b.gameObject.live && b.started != starting) { b.started = true; b.Call(method); }
+				if (b.enabled && b.gameObject.live && b.started != starting) { b.started = true; b.Call(method); called = true; }
+			// Start also reaches the behaviours that those Start calls added.
+			if (starting && called) Each(method, true);
 		}
 	}
 }

@@ -101,6 +101,11 @@ public class GameTests
 		Assert.Contains(Assert.Single(GameObject.FindGameObjectsWithTag("parkspot")).transform.position, points);
 		Assert.True(UnityEngine.Object.FindObjectOfType<arrow>().enabled);
 		Assert.NotNull(GameObject.Find("ads").GetComponent<gecis>());
+		for (int i = 0; i < 20; i++)
+		{
+			Program.Open(2);
+			Assert.NotEqual(Tagged("araba").transform.position, Tagged("parkspot").transform.position);
+		}
 	}
 
 	[Fact]
@@ -248,6 +253,8 @@ public class GameTests
 	{
 		Program.Open(0);
 		Assert.Contains("ad: banner smart banner at Top for YOUR_AD_UNIT_ID", screen.ToString());
+		Program.Open(1);
+		Assert.EndsWith("ad: banner destroyed", screen.ToString().Split("scene levelselect")[0].Trim());
 	}
 
 	[Fact]
