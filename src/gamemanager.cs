@@ -21,8 +21,7 @@ public class gamemanager : MonoBehaviour {
 
 	void Start () {
 		// Find returns only active objects, so "Canvas/finish" must start active or this throws.
-		GameObject test = GameObject.Find ("Canvas/finish");
-		test.SetActive (false);
+		GameObject.Find ("Canvas/finish").SetActive (false);
 
 		Araba = GameObject.FindGameObjectWithTag("araba");
 
@@ -64,11 +63,11 @@ public class gamemanager : MonoBehaviour {
 
 		// Checked every frame; the save and scene load run as soon as all four flags hold at once.
 		if (parkKontrol[0] == true && parkKontrol[1] == true && parkKontrol[2] == true && parkKontrol[3] == true) {
-			string rslt = MadLevelManager.MadLevel.currentLevelName;
-			MadLevelManager.MadLevelProfile.SetLevelBoolean(rslt, "star_1", true);
-			MadLevelManager.MadLevelProfile.SetLevelBoolean(rslt, "star_2", true);
-			MadLevelManager.MadLevelProfile.SetLevelBoolean(rslt, "star_3", true);
-			MadLevelManager.MadLevelProfile.SetCompleted (rslt, true);
+			string levelName = MadLevelManager.MadLevel.currentLevelName;
+			MadLevelManager.MadLevelProfile.SetLevelBoolean(levelName, "star_1", true);
+			MadLevelManager.MadLevelProfile.SetLevelBoolean(levelName, "star_2", true);
+			MadLevelManager.MadLevelProfile.SetLevelBoolean(levelName, "star_3", true);
+			MadLevelManager.MadLevelProfile.SetCompleted (levelName, true);
 
 			// Loading another scene ends this check, so completion is recorded once per attempt.
 			Application.LoadLevel("levelselect");
