@@ -79,7 +79,7 @@ namespace UnityEngine
 		{
 			GameObject o = (GameObject)obj;
 			foreach (Component c in o.Tree().SelectMany(t => t.components).Where(c => c.awoken).ToList()) c.Call("OnDestroy");
-			if (o.transform.parent == null) Host.roots.Remove(o); else o.transform.parent.children.Remove(o.transform);
+			o.transform.Detach();
 			Host.kept.Remove(o);
 		}
 
@@ -217,10 +217,16 @@ namespace UnityEngine
 			get => up;
 			set
 			{
-				if (up == null) Host.roots.Remove(gameObject); else up.children.Remove(this);
+				Detach();
 				up = value;
 				if (up == null) Host.roots.Add(gameObject); else up.children.Add(this);
 			}
+		}
+
+		// Takes this transform out of its parent's children, or out of the scene's roots.
+		internal void Detach()
+		{
+			if (up == null) Host.roots.Remove(gameObject); else up.children.Remove(this);
 		}
 
 		public void LookAt(Transform target)
